@@ -1,0 +1,12 @@
+namespace Weltetor.Wildcat.Core.SDK
+{
+    public interface IBaseConnector
+    {
+        /// <summary>
+        /// Сonfigures a new timeout for each request. 
+        /// </summary>
+        /// <param name="timeout">Timeout value.</param>
+        /// <returns>Returns itself.</returns>
+        IBaseConnector SetTimeout(TimeSpan timeout);
+    }
+}

@@ -1,0 +1,15 @@
+namespace Weltetor.Wildcat.Core.SDK.V1.V0.ClientContext.Queries.Tenants
+{
+    public class OutletModel
+    {
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class TenantModel
+    {
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+        public List<OutletModel> Outlets { get; set; }
+    }
+}

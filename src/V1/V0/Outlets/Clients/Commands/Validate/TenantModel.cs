@@ -1,0 +1,8 @@
+namespace Weltetor.Wildcat.Core.SDK.V1.V0.Outlets.Clients.Commands.Validate
+{
+    public class TenantModel
+    {
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+    }
+}

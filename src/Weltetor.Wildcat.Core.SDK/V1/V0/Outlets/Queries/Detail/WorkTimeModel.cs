@@ -1,0 +1,8 @@
+namespace Weltetor.Wildcat.Core.SDK.V1.V0.Outlets.Queries.Detail;
+
+public class WorkTimeModel
+{
+    public int Hours { get; private set; }
+
+    public int Minutes { get; private set; }
+}

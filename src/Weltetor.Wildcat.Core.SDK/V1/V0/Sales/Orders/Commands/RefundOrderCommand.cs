@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Core.SDK.V1.V0.Sales.Orders.Commands;
+
+public class RefundOrderCommand
+{
+    public string? PinOverride { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Weltetor.Wildcat.Core.SDK.V1
+{
+    public abstract class BaseResponse
+    {
+
+    }
+}
