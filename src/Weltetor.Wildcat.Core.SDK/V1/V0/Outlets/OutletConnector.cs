@@ -29,14 +29,14 @@ public class OutletConnector : BaseConnector, IOutletConnector
 
     public Task<BaseResponse> GetOutletAsync(Guid outletId, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}", Method.Get);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}", Method.GET);
 
         return Execute<OutletDetailResponse>(request, cancellationToken);
     }
 
     public Task<BaseResponse> UpdateOutletAsync(Guid outletId, UpdateOutletCommand command, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}", Method.Put, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}", Method.PUT, command);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }
@@ -44,7 +44,7 @@ public class OutletConnector : BaseConnector, IOutletConnector
     [Obsolete($"Use {nameof(OutletConnector)} In {nameof(Weltetor)}.{nameof(Wildcat)}.{nameof(Core)}.{nameof(SDK)}.{nameof(V1)}.{nameof(V1)}.{nameof(Outlets)} instead.")]
     public Task<BaseResponse> UpdateOutletOrderFormatSettingsAsync(Guid outletId, UpdateOrderFormatSettingCommand command, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/OrderFormatSettings", Method.Put, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/OrderFormatSettings", Method.PUT, command);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }

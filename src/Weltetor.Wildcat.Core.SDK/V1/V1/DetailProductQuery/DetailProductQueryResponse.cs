@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using Weltetor.Wildcat.Core.SDK.V1.V1.Products.Detail;
-using Weltetor.Wildcat.Core.SDK.V1.Products.Menu;
 
 namespace Weltetor.Wildcat.Core.SDK.V1.V1.Products.Detail
 {

@@ -28,7 +28,7 @@ public class PrintQueueConnector : BaseConnector, IPrintQueueConnector
 
     public Task<BaseResponse> GetPrintQueueListAsync(Guid outletId, PagedQuery query, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues", Method.Get);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues", Method.GET);
 
         SetPagedQuery(request, query);
         
@@ -37,21 +37,21 @@ public class PrintQueueConnector : BaseConnector, IPrintQueueConnector
 
     public Task<BaseResponse> ClaimPrint(Guid outletId, Guid printQueueId, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues/{printQueueId}", Method.Put);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues/{printQueueId}", Method.PUT);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }
 
     public Task<BaseResponse> UnclaimPrint(Guid outletId, Guid printQueueId, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues/{printQueueId}/Unclaim", Method.Put);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues/{printQueueId}/Unclaim", Method.PUT);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }
     
     public Task<BaseResponse> CreatePrint(Guid outletId, CreatePrintQueueCommand command, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues", Method.Post, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/PrintQueues", Method.POST, command);
         
         return Execute<SuccessResponse>(request, cancellationToken);
     }

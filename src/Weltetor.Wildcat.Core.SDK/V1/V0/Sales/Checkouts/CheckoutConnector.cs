@@ -30,7 +30,7 @@ public class CheckoutConnector : BaseConnector, ICheckoutConnector
         PaymentAcceptCheckoutCommand command, CancellationToken cancellationToken)
     {
         var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checkouts/{checkoutId}/PaymentAccept",
-            Method.Put, command);
+            Method.PUT, command);
 
         return Execute<PaymentAcceptCheckoutCommandResponse>(request, cancellationToken);
     }
@@ -40,7 +40,7 @@ public class CheckoutConnector : BaseConnector, ICheckoutConnector
         CancellationToken cancellationToken)
     {
         var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checkouts/{checkoutId}/PaymentCancel",
-            Method.Put, command);
+            Method.PUT, command);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }

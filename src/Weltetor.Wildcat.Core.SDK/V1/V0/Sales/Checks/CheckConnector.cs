@@ -36,7 +36,7 @@ public class CheckConnector : BaseConnector, ICheckConnector
         CancellationToken cancellationToken
     )
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks", Method.Post, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks", Method.POST, command);
 
         return Execute<CreatedResponse>(request, cancellationToken);
     }
@@ -48,7 +48,7 @@ public class CheckConnector : BaseConnector, ICheckConnector
         CancellationToken cancellationToken
     )
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Items", Method.Post, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Items", Method.POST, command);
 
         return Execute<MultiCreatedResponse>(request, cancellationToken);
     }
@@ -60,7 +60,7 @@ public class CheckConnector : BaseConnector, ICheckConnector
         CancellationToken cancellationToken
     )
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}", Method.Delete, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}", Method.DELETE, command);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }
@@ -72,21 +72,21 @@ public class CheckConnector : BaseConnector, ICheckConnector
         CancellationToken cancellationToken
     )
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Split", Method.Put, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Split", Method.PUT, command);
 
         return Execute<MultiCreatedResponse>(request, cancellationToken);
     }
 
     public Task<BaseResponse> CreateCheckPaymentAsync(Guid outletId, Guid checkId, CreateCheckPaymentCommand command, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Payments", Method.Post, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Payments", Method.POST, command);
 
         return Execute<CreateCheckPaymentCommandResponse>(request, cancellationToken);
     }
 
     public Task<BaseResponse> MergeChecksAsync(Guid outletId, Guid checkId, MergeCheckCommand command, CancellationToken cancellationToken)
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Merge", Method.Put, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Checks/{checkId}/Merge", Method.PUT, command);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }

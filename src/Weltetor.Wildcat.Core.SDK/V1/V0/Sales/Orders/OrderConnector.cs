@@ -34,7 +34,7 @@ public class OrderConnector : BaseConnector, IOrderConnector
         CancellationToken cancellationToken
     )
     {
-        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Orders/{orderId}/Payments/{ourReference}/Refund", Method.Put, command);
+        var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Orders/{orderId}/Payments/{ourReference}/Refund", Method.PUT, command);
 
         return Execute<SuccessResponse>(request, cancellationToken);
     }
