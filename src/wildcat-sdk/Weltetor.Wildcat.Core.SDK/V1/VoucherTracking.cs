@@ -2,7 +2,7 @@ namespace Weltetor.Wildcat.Core.SDK.V1
 {
     public class VoucherTracking
     {
-        public string CostCenter { get; private set; }
-        public string Project { get; private set; }
+        public string CostCenter { get; set; }
+        public string Project { get; set; }
     }
 }

@@ -15,35 +15,36 @@ namespace Weltetor.Wildcat.Core.SDK.V1.V0.Outlets.Clients
 
         public Task<BaseResponse> SetupClientAsync(Guid outletId, Guid clientId, SetupOutletClientCommand command, CancellationToken cancellationToken)
         {
-            var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Clients/{clientId}/Setup", Method.Put, command);
+            var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Clients/{clientId}/Setup", Method.PUT, command);
 
             return this.Execute<SetupOutletClientResponse>(request, cancellationToken);
         }
 
         public Task<BaseResponse> UnlinkClientAsync(Guid clientId, CancellationToken cancellationToken)
         {
-            var request = CreateRestRequest($"/api/v1.0/Outlets/Clients/{clientId}/Unlink", Method.Put);
+            var request = CreateRestRequest($"/api/v1.0/Outlets/Clients/{clientId}/Unlink", Method.PUT);
 
             return this.Execute<SuccessResponse>(request, cancellationToken);
         }
 
         public Task<BaseResponse> ValidateClientAsync(ValidateClientCommand command, CancellationToken cancellationToken)
         {
-            var request = CreateRestRequest($"/api/v1.0/Outlets/Clients/Validate", Method.Put, command);
+            var request = CreateRestRequest($"/api/v1.0/Outlets/Clients/Validate", Method.PUT, command);
 
             return this.Execute<ValidateClientCommandResponse>(request, cancellationToken);
         }
 
         public Task<BaseResponse> GetClientsAsync(Guid outletId, PagedQuery query, CancellationToken cancellationToken)
         {
-            var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Clients", Method.Get);
+            var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/Clients", Method.GET);
+            SetPagedQuery(request, query);
 
             return this.Execute<PagedResponse<Queries.List.ClientModel>>(request, cancellationToken);
         }
 
         public Task<BaseResponse> GetOrderManagerClientAsync(Guid outletId, Guid clientId, CancellationToken cancellationToken)
         {
-            var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/OrderManagerClients/{clientId}", Method.Get);
+            var request = CreateRestRequest($"/api/v1.0/Outlets/{outletId}/OrderManagerClients/{clientId}", Method.GET);
 
             return this.Execute<DetailOutletOrderManagerQueryResponse>(request, cancellationToken);
         }

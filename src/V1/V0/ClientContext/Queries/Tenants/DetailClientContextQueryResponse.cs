@@ -12,4 +12,9 @@ namespace Weltetor.Wildcat.Core.SDK.V1.V0.ClientContext.Queries.Tenants
         public string Name { get; set; }
         public List<OutletModel> Outlets { get; set; }
     }
+
+    public class DetailClientContextQueryResponse : BaseResponse
+    {
+        public List<TenantModel> Tenants { get; set; }
+    }
 }

@@ -102,7 +102,7 @@ namespace Weltetor.Wildcat.Core.SDK.V1.V1.Outlets.Queries.Detail
 
     public class WorkTimeModel
     {
-        public int Hours { get; private set; }
-        public int Minutes { get; private set; }
+        public int Hours { get; set; }
+        public int Minutes { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.Queries.Detail
         public MoneyModel TotalPriceExclTax { get; set; }
         public MoneyModel DiscountAmountInclTax { get; set; }
         public MoneyModel DiscountAmountExclTax { get; set; }
-        public DiscountValueModel Discount { get; private set; }
+        public DiscountValueModel Discount { get; set; }
         public List<TaxModel> Taxes { get; set; }
 
         public List<ModificationModel> Modifications { get; set; }
