@@ -76,10 +76,3 @@ public class BaseConnectorTests : IDisposable
         foreach (var client in _accepted) client.Dispose();
     }
 }
-
-class Token : ITokenAccessor
-{
-    public Token(string? accessToken) => AccessToken = accessToken;
-
-    public string? AccessToken { get; }
-}
