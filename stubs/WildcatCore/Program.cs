@@ -47,6 +47,8 @@ public static class WildcatCoreServer
 
         app.MapTenantRoutes();
         app.MapOutletRoutes();
+        app.MapSalesRoutes();
+        app.MapCheckRoutes();
 
         await app.StartAsync();
         return app;
@@ -75,6 +77,14 @@ public static class WildcatCoreServer
     static bool Matches(object? field, string value) =>
         string.Equals(field?.ToString(), value, StringComparison.OrdinalIgnoreCase)
         || (field is Enum && Convert.ToInt64(field).ToString() == value);
+
+    /// <summary>The properties of an answer's view, with more added.</summary>
+    public static Dictionary<string, object?> With(this object view, Dictionary<string, object?> more)
+    {
+        var all = view.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(view));
+        foreach (var (key, value) in more) all[key] = value;
+        return all;
+    }
 
     public static IdentityUser User(this HttpContext context) => (IdentityUser)context.Items[nameof(IdentityUser)]!;
 

@@ -6,6 +6,11 @@ namespace WildcatCore;
 public class Store
 {
     public Seed Seed { get; init; } = new();
+    public List<Checkout> Checkouts { get; } = new();
+    public List<Order> Orders { get; } = new();
+    public List<Ticket> Tickets { get; } = new();
+    public List<Check> Checks { get; } = new();
+    public List<Print> Prints { get; } = new();
 
     public static Store Load(string path) =>
         new() { Seed = JsonSerializer.Deserialize<Seed>(File.ReadAllText(path), WildcatCoreServer.Json)! };
@@ -15,6 +20,20 @@ public class Store
     public Tenant Tenant(Outlet outlet) => Seed.Tenants.First(t => t.Id == outlet.TenantId);
 
     public object Money(Outlet outlet, decimal amount) => new { Amount = amount, Tenant(outlet).Currency };
+
+    public (Product Product, Variant Variant)? Variant(Guid tenantId, Guid variantId) =>
+        Seed.Products.Where(p => p.TenantId == tenantId)
+            .SelectMany(p => p.Variants.Where(v => v.Id == variantId).Select(v => ((Product, Variant)?)(p, v)))
+            .FirstOrDefault();
+
+    /// <summary>The totals that checkouts and orders share: prices include tax, and there are no discounts or fees here.</summary>
+    public Dictionary<string, object?> Amounts(Outlet outlet, decimal inclTax, decimal exclTax) => new()
+    {
+        ["TotalAmount"] = Money(outlet, inclTax), ["TaxAmount"] = Money(outlet, inclTax - exclTax),
+        ["SubtotalInclTax"] = Money(outlet, inclTax), ["SubtotalExclTax"] = Money(outlet, exclTax),
+        ["SubTotalDiscountInclTax"] = Money(outlet, 0), ["SubTotalDiscountExclTax"] = Money(outlet, 0),
+        ["FeeAmountInclTax"] = Money(outlet, 0), ["FeeAmountExclTax"] = Money(outlet, 0)
+    };
 }
 
 public class Seed
