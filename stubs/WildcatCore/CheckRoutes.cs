@@ -12,7 +12,6 @@ public static class CheckRoutes
     {
         app.MapPost("/api/v1.0/Outlets/{outletId}/Checks", (Guid outletId, CreateCheck command, Store store) =>
         {
-            if (store.Outlet(outletId) == null) return Results.NotFound();
             if (store.Checks.Any(c => c.Id == command.CheckId)) return WildcatCoreServer.Bad("The check id is in use.");
             var check = new Check
             {
@@ -116,7 +115,6 @@ public static class CheckRoutes
 
         app.MapPost("/api/v1.0/Outlets/{outletId}/PrintQueues", (Guid outletId, CreatePrint command, Store store) =>
         {
-            if (store.Outlet(outletId) == null) return Results.NotFound();
             store.Prints.Add(new Print
             {
                 Id = Guid.NewGuid(), OutletId = outletId, PrintId = command.PrintId, PrintAggregateId = command.PrintAggregateId, PrintType = command.PrintType

@@ -8,15 +8,14 @@ public static class OutletRoutes
     public static void MapOutletRoutes(this WebApplication app)
     {
         app.MapGet("/api/v1.0/Outlets/{outletId}", (Guid outletId, Store store) =>
-            store.Outlet(outletId) is { } outlet ? Results.Ok(View(store, outlet, v1: false)) : Results.NotFound());
+            Results.Ok(View(store, store.Outlet(outletId)!, v1: false)));
 
         app.MapGet("/api/v1.1/Outlets/{outletId}", (Guid outletId, Store store) =>
-            store.Outlet(outletId) is { } outlet ? Results.Ok(View(store, outlet, v1: true)) : Results.NotFound());
+            Results.Ok(View(store, store.Outlet(outletId)!, v1: true)));
 
         app.MapPut("/api/v1.0/Outlets/{outletId}", (Guid outletId, UpdateOutlet command, Store store) =>
         {
-            var outlet = store.Outlet(outletId);
-            if (outlet == null) return Results.NotFound();
+            var outlet = store.Outlet(outletId)!;
             if (command.TenantId != outlet.TenantId) return WildcatCoreServer.Bad("The outlet belongs to another tenant.");
             var unknownFee = (command.Fees ?? new()).SelectMany(f => f.FeeIds).FirstOrDefault(id => store.Seed.Fees.All(f => f.Id != id));
             if (unknownFee != Guid.Empty) return WildcatCoreServer.Bad($"Unknown fee {unknownFee}.");
@@ -42,8 +41,7 @@ public static class OutletRoutes
 
         app.MapPut("/api/v1.0/Outlets/{outletId}/OrderFormatSettings", (Guid outletId, UpdateOrderFormatSetting command, Store store) =>
         {
-            var outlet = store.Outlet(outletId);
-            if (outlet == null) return Results.NotFound();
+            var outlet = store.Outlet(outletId)!;
             if ((outlet.SupportedOrderFormats & command.OrderFormat) == 0) return WildcatCoreServer.Bad("The outlet doesn't support that order format.");
             Setting(outlet, command.OrderFormat, TimeSpan.Parse(command.PreparationTime), command.AutoReady);
             return WildcatCoreServer.Success();
@@ -51,8 +49,7 @@ public static class OutletRoutes
 
         app.MapPut("/api/v1.1/Outlets/{outletId}/OrderFormatSettings", (Guid outletId, UpdateOrderFormatSetting command, Store store) =>
         {
-            var outlet = store.Outlet(outletId);
-            if (outlet == null) return Results.NotFound();
+            var outlet = store.Outlet(outletId)!;
             if ((outlet.SupportedOrderFormats & command.OrderFormat) == 0) return WildcatCoreServer.Bad("The outlet doesn't support that order format.");
             var setting = Setting(outlet, command.OrderFormat, TimeSpan.Parse(command.PreparationTime), null);
             setting.Options = command.Options;
@@ -90,10 +87,7 @@ public static class OutletRoutes
         });
 
         app.MapGet("/api/v1.0/Outlets/{outletId}/Clients", (Guid outletId, HttpRequest request, Store store) =>
-            store.Outlet(outletId) == null
-                ? Results.NotFound()
-                : WildcatCoreServer.Paged(request, store.Seed.Clients.Where(c => c.OutletId == outletId)
-                    .Select(c => new { c.Id, c.Name, c.LastOnline, c.ClientType })));
+            WildcatCoreServer.Paged(request, store.Seed.Clients.Where(c => c.OutletId == outletId).Select(c => new { c.Id, c.Name, c.LastOnline, c.ClientType })));
 
         app.MapGet("/api/v1.0/Outlets/{outletId}/OrderManagerClients/{clientId}", (Guid outletId, Guid clientId, Store store) =>
         {

@@ -40,6 +40,12 @@ public static class WildcatCoreServer
             }
 
             context.Items[nameof(IdentityUser)] = user;
+            if (Guid.TryParse(context.GetRouteValue("outletId") as string, out var outletId) && store.Outlet(outletId) == null)
+            {
+                context.Response.StatusCode = StatusCodes.Status404NotFound;
+                return;
+            }
+
             await gate.WaitAsync();
             try { await next(); }
             finally { gate.Release(); }

@@ -13,8 +13,7 @@ public static class SalesRoutes
     {
         app.MapPost("/api/v1.1/Outlets/{outletId}/Checkouts", (Guid outletId, CreateCheckout command, HttpContext context, Store store) =>
         {
-            var outlet = store.Outlet(outletId);
-            if (outlet == null) return Results.NotFound();
+            var outlet = store.Outlet(outletId)!;
             if (command.Item == null || store.Variant(outlet.TenantId, command.Item.VariantId) is not (var product, var variant))
                 return WildcatCoreServer.Bad("The variant is not one of the tenant's products.");
 

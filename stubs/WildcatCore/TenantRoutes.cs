@@ -111,9 +111,9 @@ public static class TenantRoutes
         app.MapGet("/api/v1.0/Outlets/{outletId}/MenuTrees/{menuTreeId}/Hierarchy",
             (Guid outletId, Guid menuTreeId, int systemVisibility, int orderFormats, int dayOfWeek, DateTimeOffset? orderTime, Store store) =>
         {
-            var outlet = store.Outlet(outletId);
+            var outlet = store.Outlet(outletId)!;
             var tree = store.Seed.MenuTrees.FirstOrDefault(t => t.Id == menuTreeId);
-            if (outlet == null || tree == null || tree.TenantId != outlet.TenantId) return Results.NotFound();
+            if (tree == null || tree.TenantId != outlet.TenantId) return Results.NotFound();
             var currency = store.Tenant(outlet).Currency;
 
             bool Available(Product product) =>
