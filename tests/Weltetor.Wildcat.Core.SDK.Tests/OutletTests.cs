@@ -62,8 +62,9 @@ public class OutletTests : IClassFixture<ServerFixture>
 #pragma warning disable CS0618 // the V0 call is obsolete, and still served
         await v0.UpdateOutletOrderFormatSettingsAsync(PierOutletId,
             new OutletsV0.OrderFormatSettings.Commands.Update.UpdateOrderFormatSettingCommand(OrderFormats.EatIn, TimeSpan.FromMinutes(20), true), CancellationToken.None);
-        var seenByV1 = Assert.IsType<OutletsV1.Queries.Detail.OutletDetailResponse>(await v1.GetOutletAsync(PierOutletId, CancellationToken.None))
-            .OrderFormatSettings.Single(s => s.OrderFormat == OrderFormats.EatIn);
+        var outletV1 = Assert.IsType<OutletsV1.Queries.Detail.OutletDetailResponse>(await v1.GetOutletAsync(PierOutletId, CancellationToken.None));
+        Assert.Equal(("CC-100", 4), (outletV1.VoucherTracking.CostCenter, outletV1.AutoOrderVoucherBasisTime.Hours));
+        var seenByV1 = outletV1.OrderFormatSettings.Single(s => s.OrderFormat == OrderFormats.EatIn);
         Assert.Equal(TimeSpan.FromMinutes(20), seenByV1.PreparationTime);
         Assert.Equal(OrderFormatOptions.AutoReady, seenByV1.Options);
 
