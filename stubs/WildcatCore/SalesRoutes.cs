@@ -7,7 +7,7 @@ public static class SalesRoutes
 {
     const int Canceled = -1, Ready = 1, Received = 7;
     const int InProgress = 1, Done = 2, TicketCanceled = 3;
-    const int Refunded = 2;
+    const int PartlyRefunded = 1, Refunded = 2;
 
     public static void MapSalesRoutes(this WebApplication app)
     {
@@ -142,7 +142,7 @@ public static class SalesRoutes
             if (order == null || payment == null) return Results.NotFound();
             if (payment.Status == Refunded) return WildcatCoreServer.Bad("The payment has been refunded already.");
             payment.Status = Refunded;
-            order.Status = order.Payments.All(p => p.Status == Refunded) ? 2 : 1;
+            order.Status = order.Payments.All(p => p.Status == Refunded) ? Refunded : PartlyRefunded;
             order.RefundedAt = DateTime.UtcNow;
             return WildcatCoreServer.Success();
         });
