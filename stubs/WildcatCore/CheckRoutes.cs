@@ -57,6 +57,7 @@ public static class CheckRoutes
             var check = store.Checks.FirstOrDefault(c => c.Id == checkId && c.OutletId == outletId);
             var target = store.Checks.FirstOrDefault(c => c.Id == command.TargetCheckId && c.OutletId == outletId);
             if (check == null || target == null) return Results.NotFound();
+            if (check == target) return WildcatCoreServer.Bad("A check can't be merged into itself.");
             target.Items.AddRange(check.Items);
             store.Checks.Remove(check);
             return WildcatCoreServer.Success();
@@ -69,14 +70,14 @@ public static class CheckRoutes
             var outlet = store.Outlet(outletId)!;
             var left = check.Items.Sum(i => i.Total) - check.PaidAmount;
             var items = (command.CheckItemIds ?? new()).Select(id => check.Items.FirstOrDefault(i => i.Id == id)).ToList();
+            if (command.PaymentType is not (Full or CertainAmount or CertainItems)) return WildcatCoreServer.Bad("Unknown payment type.");
             var amount = command.PaymentType switch
             {
                 Full => left,
                 CertainAmount => command.CertainAmount ?? 0,
-                CertainItems => items.Sum(i => i?.Total ?? 0),
-                _ => -1
+                _ => items.Sum(i => i?.Total ?? 0)
             };
-            if (amount < 0) return WildcatCoreServer.Bad("Unknown payment type.");
+            if (amount < 0) return WildcatCoreServer.Bad("The amount can't be negative.");
             if (command.PaymentType == CertainItems && items.Any(i => i == null || i.Paid)) return WildcatCoreServer.Bad("An item is not on the check or is paid already.");
             if (amount > left) return WildcatCoreServer.Bad($"The amount is more than the {left:0.00} left to pay.");
 

@@ -8,6 +8,7 @@ public static class SalesRoutes
     const int Canceled = -1, Ready = 1, Received = 7;
     const int InProgress = 1, Done = 2, TicketCanceled = 3;
     const int PartlyRefunded = 1, Refunded = 2;
+    const int TableLocation = 1, PosLocation = 2;
 
     public static void MapSalesRoutes(this WebApplication app)
     {
@@ -16,6 +17,9 @@ public static class SalesRoutes
             var outlet = store.Outlet(outletId)!;
             if (command.Item == null || store.Variant(outlet.TenantId, command.Item.VariantId) is not (var product, var variant))
                 return WildcatCoreServer.Bad("The variant is not one of the tenant's products.");
+            var location = command.SalesLocation;
+            var table = outlet.Tables.FirstOrDefault(t => t.Id == location?.ID);
+            if (location?.Type == TableLocation && table == null) return WildcatCoreServer.Bad("The table is not one of the outlet's tables.");
 
             var customer = store.Seed.IdentityUsers.FirstOrDefault(u => u.Id == command.CustomerId);
             var now = DateTime.UtcNow;
@@ -23,7 +27,13 @@ public static class SalesRoutes
             {
                 Id = Guid.NewGuid(), OutletId = outletId, ReferenceNumber = store.Checkouts.Count(c => c.OutletId == outletId) + 1,
                 Created = now, Modified = now, Status = Ready, OrderFormat = command.OrderFormat, ServiceTime = command.ServiceTime,
-                Delivery = command.Delivery, Instructions = command.Instructions, SalesLocation = command.SalesLocation,
+                Delivery = command.Delivery, Instructions = command.Instructions,
+                SalesLocation = location == null ? null : new
+                {
+                    location.Type, Table = location.Type == TableLocation ? table : null,
+                    Pos = location.Type == PosLocation
+                        ? store.Seed.Clients.Where(c => c.Id == location.ID && c.OutletId == outletId).Select(c => new { c.Id, c.Name }).FirstOrDefault() : null
+                },
                 Source = context.Request.Headers["Client"], CustomerId = command.CustomerId,
                 CustomerEmail = customer?.Email, CustomerName = customer == null ? null : $"{customer.FirstName} {customer.LastName}",
                 Item = new SaleItem(Guid.NewGuid(), product, variant, command.Item.Quantity)
@@ -238,7 +248,8 @@ public class Checkout
     public int OrderFormat { get; init; }
     public JsonElement? ServiceTime { get; init; }
     public JsonElement? Delivery { get; init; }
-    public JsonElement? SalesLocation { get; init; }
+    /// <summary>The location in the read models' shape: the outlet's table or client that the checkout was made at.</summary>
+    public object? SalesLocation { get; init; }
     public string? Instructions { get; init; }
     public string? Source { get; init; }
     public Guid? CustomerId { get; init; }
@@ -299,7 +310,9 @@ public class OrderPayment
     public string? ExternalReference { get; init; }
 }
 
-public record CreateCheckout(int OrderFormat, JsonElement? ServiceTime, CheckoutItem? Item, Guid? CustomerId, JsonElement? Delivery, string? Instructions, JsonElement? SalesLocation);
+public record CreateCheckout(int OrderFormat, JsonElement? ServiceTime, CheckoutItem? Item, Guid? CustomerId, JsonElement? Delivery, string? Instructions, SalesLocationInfo? SalesLocation);
+
+public record SalesLocationInfo(Guid? ID, int Type);
 
 public record CheckoutItem(Guid VariantId, int Quantity);
 

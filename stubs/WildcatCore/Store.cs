@@ -87,6 +87,13 @@ public class Outlet
     public List<OrderFormatSetting> OrderFormatSettings { get; set; } = new();
     public int Options { get; set; }
     public JsonElement? VoucherTracking { get; set; }
+    public List<OutletTable> Tables { get; set; } = new();
+}
+
+public class OutletTable
+{
+    public Guid Id { get; set; }
+    public int Number { get; set; }
 }
 
 public class OpeningHours

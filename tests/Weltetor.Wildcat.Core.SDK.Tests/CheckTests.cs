@@ -63,6 +63,7 @@ public class CheckTests : IClassFixture<ServerFixture>
         Assert.Equal(14.00m, Assert.IsType<CreateCheckPaymentCommandResponse>(await Pay(parts[1], PaymentTypes.Full)).Amount.Amount);
 
         Assert.IsType<SuccessResponse>(await _checks.MergeChecksAsync(PierOutletId, otherId, new MergeCheckCommand(checkId, ""), CancellationToken.None));
+        Assert.IsType<StandardErrorResponse>(await _checks.MergeChecksAsync(PierOutletId, checkId, new MergeCheckCommand(checkId, ""), CancellationToken.None));
         Assert.Equal(19.00m, Assert.IsType<CreateCheckPaymentCommandResponse>(await Pay(checkId, PaymentTypes.Full)).Amount.Amount);
         Assert.IsType<NotFoundResponse>(await Pay(otherId, PaymentTypes.Full));
     }
@@ -77,6 +78,7 @@ public class CheckTests : IClassFixture<ServerFixture>
         Assert.Contains(byItem.Receipts, r => r.ReceiverType == ReceiptReceiverTypes.Customer && r.ReceiptTexts.Any(t => t.Value == "Cash"));
         Assert.IsType<StandardErrorResponse>(await Pay(checkId, PaymentTypes.CertainItems, itemIds: new() { itemIds[1] }));
         Assert.IsType<StandardErrorResponse>(await Pay(checkId, PaymentTypes.CertainAmount, 100));
+        Assert.Contains("negative", Assert.IsType<StandardErrorResponse>(await Pay(checkId, PaymentTypes.CertainAmount, -5)).Message);
         Assert.Null(Assert.IsType<CreateCheckPaymentCommandResponse>(await Pay(checkId, PaymentTypes.CertainAmount, 10)).OrderId);
 
         var last = Assert.IsType<CreateCheckPaymentCommandResponse>(await Pay(checkId, PaymentTypes.Full));

@@ -12,6 +12,7 @@ using Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.Queries.Detail;
 using Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Orders.Queries.Details;
 using static Weltetor.Wildcat.Core.SDK.Tests.ServerFixture;
 using CheckoutModel = Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.Queries.List.CheckoutModel;
+using SalesLocationInfoModel = Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.SalesLocationInfoModel;
 using OrderModel = Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Orders.Queries.List.OrderModel;
 using TicketModel = Weltetor.Wildcat.Core.SDK.V1.V0.Sales.Tickets.Queries.List.TicketModel;
 using V0Checkouts = Weltetor.Wildcat.Core.SDK.V1.V0.Sales.Checkouts;
@@ -26,14 +27,15 @@ public class SalesTests : IClassFixture<ServerFixture>
 
     public SalesTests(ServerFixture server) => _server = server;
 
-    async Task<Guid> CreateCheckout(Guid variantId, int quantity)
+    async Task<Guid> CreateCheckout(Guid variantId, int quantity, SalesLocationInfoModel? location = null)
     {
         var command = new CreateCheckoutCommand
         {
             OrderFormat = OrderFormats.TakeAway,
             ServiceTime = new ServiceTimeModel { Kind = ServiceTimeKinds.AsSoonAsPossible },
             Item = new CheckoutProductItemModel { VariantId = variantId, Quantity = quantity },
-            Instructions = "No onions"
+            Instructions = "No onions",
+            SalesLocation = location
         };
         var response = await _server.Connect<CheckoutConnector>().CreateCheckoutAsync(PierOutletId, command, CancellationToken.None);
         return Assert.IsType<CreatedResponse>(response).Id;
@@ -59,19 +61,21 @@ public class SalesTests : IClassFixture<ServerFixture>
     }
 
     [Fact]
-    public async Task A_checkout_of_another_tenants_variant_is_refused()
+    public async Task A_checkout_of_another_tenants_variant_or_at_another_outlets_table_is_refused()
     {
         var command = new CreateCheckoutCommand { Item = new CheckoutProductItemModel { VariantId = Guid.NewGuid(), Quantity = 1 } };
+        var connector = _server.Connect<CheckoutConnector>();
 
-        var response = await _server.Connect<CheckoutConnector>().CreateCheckoutAsync(PierOutletId, command, CancellationToken.None);
-
-        Assert.Contains("BadRequest", Assert.IsType<StandardErrorResponse>(response).Message);
+        Assert.Contains("BadRequest", Assert.IsType<StandardErrorResponse>(await connector.CreateCheckoutAsync(PierOutletId, command, CancellationToken.None)).Message);
+        command.Item.VariantId = ColaVariantId;
+        command.SalesLocation = new SalesLocationInfoModel { ID = PierTableTwoId, Type = SalesLocationTypes.Table };
+        Assert.Contains("table", Assert.IsType<StandardErrorResponse>(await connector.CreateCheckoutAsync(StationOutletId, command, CancellationToken.None)).Message);
     }
 
     [Fact]
     public async Task An_accepted_payment_makes_the_order_and_the_ticket()
     {
-        var checkoutId = await CreateCheckout(BurgerDoubleVariantId, 2);
+        var checkoutId = await CreateCheckout(BurgerDoubleVariantId, 2, new SalesLocationInfoModel { ID = PierTableTwoId, Type = SalesLocationTypes.Table });
 
         var accepted = await Accept(checkoutId);
 
@@ -81,6 +85,7 @@ public class SalesTests : IClassFixture<ServerFixture>
         Assert.Equal((33.00m, PaymentStatus.Captured), (payment.Amount.Amount, payment.Status));
         Assert.NotNull(payment.Method);
         Assert.Equal(accepted.TicketId, Assert.Single(checkout.Tickets).Id);
+        Assert.Equal(2, checkout.SalesLocation.Table.Number);
 
         var order = Assert.IsType<DetailOrderResponse>(await _server.Connect<V1Orders.OrderConnector>().GetOrder(accepted.OrderId, PierOutletId, CancellationToken.None));
         Assert.Equal((33.00m, OrderRefundStatuses.NotRefunded, checkout.TicketNumber), (order.TotalAmount.Amount, order.Status, order.TicketNumber));
@@ -89,6 +94,7 @@ public class SalesTests : IClassFixture<ServerFixture>
         var ticket = Assert.IsType<DetailTicketQueryResponse>(await _server.Connect<TicketConnector>().GetTicketAsync(PierOutletId, accepted.TicketId, CancellationToken.None));
         Assert.Equal((TicketStatuses.Accepted, TimeSpan.FromMinutes(15)), (ticket.Status, ticket.PreparationTime));
         Assert.Equal(2, Assert.Single(ticket.Items).Quantity);
+        Assert.Equal((PierTableTwoId, 2), (ticket.SalesLocation.Table.Id, ticket.SalesLocation.Table.Number));
         Assert.Single(ticket.SubTickets);
     }
 

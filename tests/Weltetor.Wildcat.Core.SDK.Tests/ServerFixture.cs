@@ -20,6 +20,7 @@ public class ServerFixture : IAsyncLifetime
     public static readonly Guid BurgerDoubleVariantId = Guid.Parse("66666666-0000-0000-0000-000000000012");
     public static readonly Guid ColaVariantId = Guid.Parse("66666666-0000-0000-0000-000000000031");
     public static readonly Guid FormerStaffTenantUserId = Guid.Parse("aaaaaaaa-0000-0000-0000-000000000003");
+    public static readonly Guid PierTableTwoId = Guid.Parse("ffffffff-0000-0000-0000-000000000002");
     public static readonly Guid PosClientId = Guid.Parse("bbbbbbbb-0000-0000-0000-000000000001");
     public static readonly Guid OrderManagerClientId = Guid.Parse("bbbbbbbb-0000-0000-0000-000000000002");
     public static readonly Guid KdsClientId = Guid.Parse("bbbbbbbb-0000-0000-0000-000000000003");
