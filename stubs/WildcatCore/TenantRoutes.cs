@@ -75,9 +75,9 @@ public static class TenantRoutes
             });
         });
 
-        app.MapGet("/api/v1.0/Tenants/{tenantId}/MenuTrees", (Guid tenantId, Store store) =>
+        app.MapGet("/api/v1.0/Tenants/{tenantId}/MenuTrees", (Guid tenantId, long? offset, Store store) =>
         {
-            var tree = store.Seed.MenuTrees.FirstOrDefault(t => t.TenantId == tenantId && t.IsMandatory);
+            var tree = store.Seed.MenuTrees.Where(t => t.TenantId == tenantId && t.IsMandatory).Skip((int)(offset ?? 0)).FirstOrDefault();
             return tree == null ? Results.NotFound() : Results.Ok(new { tree.Id, tree.Name, tree.IsMandatory });
         });
 

@@ -76,14 +76,16 @@ public class TenantTests : IClassFixture<ServerFixture>
     }
 
     [Fact]
-    public async Task The_tenant_has_a_mandatory_menu_tree()
+    public async Task The_tenant_has_a_mandatory_menu_tree_and_the_query_pages_it()
     {
-        var response = await _server.Connect<TenantConnector>()
-            .GetTenantOutletMandatoryMenuTreeAsync(TenantId, new TenantOutletMandatoryMenuTreeQuery(), CancellationToken.None);
+        var connector = _server.Connect<TenantConnector>();
+        var response = await connector.GetTenantOutletMandatoryMenuTreeAsync(TenantId, new TenantOutletMandatoryMenuTreeQuery(), CancellationToken.None);
 
         var tree = Assert.IsType<TenantOutletMandatoryMenuTreeQueryResponse>(response);
         Assert.True(tree.IsMandatory);
         Assert.Equal("Main menu", tree.Name);
+        Assert.IsType<NotFoundResponse>(await connector.GetTenantOutletMandatoryMenuTreeAsync(
+            TenantId, new TenantOutletMandatoryMenuTreeQuery { Offset = 1 }, CancellationToken.None));
     }
 
     [Fact]

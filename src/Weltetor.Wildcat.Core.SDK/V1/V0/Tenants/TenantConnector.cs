@@ -19,6 +19,8 @@ namespace Weltetor.Wildcat.Core.SDK.V1.V0.Tenants
         public Task<BaseResponse> GetTenantOutletMandatoryMenuTreeAsync(Guid tenantId, TenantOutletMandatoryMenuTreeQuery query, CancellationToken cancellationToken)
         {
             var request = CreateRestRequest($"/api/v1.0/Tenants/{tenantId}/MenuTrees", Method.GET);
+            SetPagedQuery(request, query);
+
             return Execute<TenantOutletMandatoryMenuTreeQueryResponse>(request, cancellationToken);
         }
 
