@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -108,14 +109,14 @@ namespace Weltetor.Wildcat.Core.SDK.V1
                         }
                     }
 
-                    switch ((int)response.StatusCode)
+                    switch (response.StatusCode)
                     {
-                        case 200:
-                        case 201:
+                        case HttpStatusCode.OK:
+                        case HttpStatusCode.Created:
                             return (BaseResponse)JsonConvert.DeserializeObject(response.Content, typeof(T));
-                        case 404:
+                        case HttpStatusCode.NotFound:
                             return new NotFoundResponse();
-                        case 423:
+                        case HttpStatusCode.Locked:
                             return new LockedResponse();
                         default:
                             return new StandardErrorResponse($"{ response.StatusCode }: { response.Content }");
