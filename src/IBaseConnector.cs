@@ -3,7 +3,7 @@ namespace Weltetor.Wildcat.Core.SDK
     public interface IBaseConnector
     {
         /// <summary>
-        /// Сonfigures a new timeout for each request. 
+        /// Configures a new timeout for each request. 
         /// </summary>
         /// <param name="timeout">Timeout value.</param>
         /// <returns>Returns itself.</returns>

@@ -114,7 +114,7 @@ namespace Weltetor.Wildcat.Core.SDK.V1
 
     public enum TaxTypes
     {
-        VAT = 1, // Value the Added Tax
+        VAT = 1, // Value Added Tax
         SalesTax = 2,
     }
 
