@@ -1,5 +1,3 @@
-using Weltetor.Wildcat.Core.SDK.V1.V0;
-
 namespace Weltetor.Wildcat.Core.SDK.V1.V0
 {
     public class AddressModel

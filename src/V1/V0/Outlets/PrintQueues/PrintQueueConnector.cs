@@ -2,7 +2,6 @@ using Weltetor.Wildcat.Core.SDK.Authentication;
 using Weltetor.Wildcat.Core.SDK.V1.V0.Outlets.PrintQueues.Commands.Create;
 using RestSharp;
 using Serilog;
-using Method = RestSharp.Method;
 
 namespace Weltetor.Wildcat.Core.SDK.V1.V0.Outlets.PrintQueues;
 

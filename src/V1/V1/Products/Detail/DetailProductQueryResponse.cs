@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using Weltetor.Wildcat.Core.SDK.V1.V1.Products.Detail;
 
 namespace Weltetor.Wildcat.Core.SDK.V1.V1.Products.Detail
 {

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.Queries.Detail;
 using Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.Queries.List;
-using DetailCheckoutQueryResponse = Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts.Queries.Detail.DetailCheckoutQueryResponse;
 
 namespace Weltetor.Wildcat.Core.SDK.V1.V1.Sales.Checkouts
 {

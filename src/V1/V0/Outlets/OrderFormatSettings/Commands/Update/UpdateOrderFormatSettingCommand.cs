@@ -1,5 +1,4 @@
 using System;
-using System.Security.AccessControl;
 
 namespace Weltetor.Wildcat.Core.SDK.V1.V0.Outlets.OrderFormatSettings.Commands.Update
 {
