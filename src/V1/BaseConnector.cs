@@ -92,7 +92,7 @@ namespace Weltetor.Wildcat.Core.SDK.V1
                     if (_logger.IsEnabled(Serilog.Events.LogEventLevel.Verbose))
                     {
                         _logger.Verbose("Request body {RequestParameters}", JsonConvert.SerializeObject(request.Parameters.Where(p => p.Name != "Authorization"), Formatting.Indented));
-                        _logger.Verbose("Response body {ResponseContent}, Response headers {Responseeaders}", response.Content, JsonConvert.SerializeObject(response.Headers, Formatting.Indented));
+                        _logger.Verbose("Response body {ResponseContent}, Response headers {ResponseHeaders}", response.Content, JsonConvert.SerializeObject(response.Headers, Formatting.Indented));
                     }
 
                     if (!response.IsSuccessful && response.ErrorMessage != null)
